@@ -1,0 +1,96 @@
+using System;
+using System.Windows.Forms;
+using BarCodeSequenceEditing;
+using IxsaVio.TargetMill.Core;
+using IxsaVio.TargetMill.TargetShapes;
+
+namespace d5C7MyjF2QHZ6KaZm3
+{
+    /// <summary>
+    /// Opens BarCodeSequenceEditForm for the current Target and, after OK, copies the edited values
+    /// into it.
+    /// </summary>
+    internal class BarCodePropertiesEditor : TargetPropertiesEditor
+	{
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public override bool ShowEditor(IWin32Window o)
+		{
+			// The using block disposes the form, so every value is read before the block ends.
+			using (BarCodeSequenceEditForm barcodeEditor = new BarCodeSequenceEditForm((BarCodeProperties)base.Target))
+			{
+				// Cancel or close returns false and leaves Target unchanged.
+				if (barcodeEditor.ShowDialog(o) == DialogResult.OK)
+				{
+					object obj;
+					string value;
+					bool value2;
+					// Trim makes a prefix of only whitespace count as empty. In that case nothing
+					// is copied to Target.
+					if (barcodeEditor.GetPrefix().Trim().Length <= 0)
+					{
+						obj = Loc.Ld43NruU("Error");
+						value = Loc.Ld43NruU("Bar code is empty, please set up bar code");
+						value2 = MessageBox.Show(value, (string)obj) == DialogResult.OK;
+					}
+					else
+					{
+						// All fields are assigned before the size checks below, so a rejected font
+						// size or dimension has already been stored in Target.
+						BarCodeProperties barCodeProperties = (BarCodeProperties)base.Target;
+						barCodeProperties.HTaNiSxn = barcodeEditor.GetPrefix();
+						barCodeProperties.Cc7NGamQ = barcodeEditor.GetConcatenationMode();
+						barCodeProperties.IACNGOxe = barcodeEditor.GetSuffix();
+						barCodeProperties.FjeNhPxV = barcodeEditor.GetIncrementMode();
+						barCodeProperties.D4VNGixH = barcodeEditor.GetStartValue();
+						// Throws here if the repeat count text is not a valid integer.
+						barCodeProperties.FQlNgax4 = barcodeEditor.GetRepeatCount();
+						barCodeProperties.MleNrbxI = barcodeEditor.GetFormat();
+						barCodeProperties.LXwNhQfX = barcodeEditor.checkBox1.Checked;
+						barCodeProperties.OH4xNXRu = barcodeEditor.checkBox2.Checked;
+						barCodeProperties.UnderlineCode = barcodeEditor.checkBox3.Checked;
+						// These casts drop any fraction from the decimal values, e.g. 35.7 becomes
+						// 35.
+						barCodeProperties.KHPNApxu = (int)barcodeEditor.numericUpDown1.Value;
+						barCodeProperties.SHyNnVxZ = (int)barcodeEditor.numericUpDown2.Value;
+						barCodeProperties.OgKNvHxD = (int)barcodeEditor.numericUpDown3.Value;
+						barCodeProperties.PzwNdhpA = (int)barcodeEditor.numericUpDown4.Value;
+						// Font size is checked first, so only one error message is shown even when
+						// the dimensions are also invalid.
+						if (barCodeProperties.PzwNdhpA <= 0)
+						{
+							obj = Loc.Ld43NruU("Error");
+							value = Loc.Ld43NruU("Font size can not be 0 or lower");
+							value2 = MessageBox.Show(value, (string)obj) == DialogResult.OK;
+						}
+						else if (barCodeProperties.SHyNnVxZ <= 0 || barCodeProperties.KHPNApxu <= 0 || barCodeProperties.OgKNvHxD <= 0)
+						{
+							obj = Loc.Ld43NruU("Error");
+							value = Loc.Ld43NruU("Code dimensions can not be 0 or lower");
+							value2 = MessageBox.Show(value, (string)obj) == DialogResult.OK;
+						}
+						else
+						{
+							value2 = true;
+						}
+					}
+					// On the error paths this is true when the message box is closed with OK.
+					return value2;
+				}
+				return false;
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void OnEditStaticTextClick(object o, EventArgs s)
+		{
+			using (ParamEditForm paramEditForm = new ParamEditForm(Loc.Ld43NruU("Input static text"), Loc.Ld43NruU("Static Text"), 200))
+			{
+				// Only an OK result replaces HTaNiSxn; any other result keeps the previous text.
+				if (paramEditForm.mAbsYVdd() == DialogResult.OK)
+				{
+					((BarCodeProperties)base.Target).HTaNiSxn = paramEditForm.FqxJBjUiLA();
+				}
+			}
+		}
+	}
+}
