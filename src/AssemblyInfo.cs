@@ -9,3 +9,4 @@ using System.Reflection;
 [assembly: AssemblyCultureAttribute("")]
 [assembly: AssemblyVersion("1.2.5.48620")]
 [assembly: AssemblyFileVersion("1.2.5.0")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("BarCode.Tests")]

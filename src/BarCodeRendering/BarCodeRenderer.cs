@@ -1,4 +1,5 @@
 using System;
+using PdfSharp;
 using PdfSharp.Drawing;
 using PdfSharp.Drawing.BarCodes;
 using IxsaVio.TargetMill.Core;
@@ -39,7 +40,7 @@ namespace BarCodeRendering
 
                 var code = (string) p["Code"];
                 // This cast throws if "BarCodeType" is missing or holds another type.
-                var codeType = ((BarCodeType)p["BarCodeType"]).CodeType;
+                var codeType = ((BarCodeType)p["BarCodeType"]).GetCodeKind();
 
                 var shiftString = (string) p["Shift"];
                 if (shiftString != null && shiftString.GetType() == typeof(string) && !String.IsNullOrEmpty(shiftString))

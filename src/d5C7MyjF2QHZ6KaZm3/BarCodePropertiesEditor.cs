@@ -12,6 +12,11 @@ namespace d5C7MyjF2QHZ6KaZm3
     /// </summary>
     internal class BarCodePropertiesEditor : TargetPropertiesEditor
 	{
+		public BarCodePropertiesEditor(TargetProperties o)
+			: base(o)
+		{
+		}
+
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override bool ShowEditor(IWin32Window o)
 		{

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Schema;
@@ -12,15 +13,39 @@ namespace IxsaVio.TargetMill.TargetShapes
 {
 	class BarCodeProperties : TargetProperties
 	{
-        //type of barcode to use
-		private BarCodeType barCodeType_ = null;
+        //type of barcode to use, kept under the name the renderer reads
 		public BarCodeType GetCodeType()
 		{
-			return barCodeType_;
+			return (BarCodeType)this["BarCodeType"];
 		}
 		public void SetCodeType(BarCodeType value)
 		{
-			barCodeType_ = value;
+			this["BarCodeType"] = value;
+		}
+        //the values the editor dialog edits; one never set gives the dialog's designed value
+		public string HTaNiSxn { get { return Get<string>(null, "Code"); } set { Set(value, "Code"); } }
+		public string IACNGOxe { get { return Get<string>(null); } set { Set(value); } }
+		public string D4VNGixH { get { return Get<string>(null); } set { Set(value); } }
+		public string MleNrbxI { get { return Get<string>(null); } set { Set(value); } }
+		public int FQlNgax4 { get { return Get(0); } set { Set(value); } }
+		public int KHPNApxu { get { return Get(50); } set { Set(value); } }
+		public int SHyNnVxZ { get { return Get(50); } set { Set(value); } }
+		public int OgKNvHxD { get { return Get(35); } set { Set(value); } }
+		public int PzwNdhpA { get { return Get(5); } set { Set(value); } }
+		public bool LXwNhQfX { get { return Get(false); } set { Set(value); } }
+		public bool OH4xNXRu { get { return Get(false); } set { Set(value); } }
+		public bool UnderlineCode { get { return Get(false); } set { Set(value); } }
+		public ConcatenationMode Cc7NGamQ { get { return Get(ConcatenationMode.Static); } set { Set(value); } }
+		public IncrementMode FjeNhPxV { get { return Get(IncrementMode.Numeric); } set { Set(value); } }
+
+		private T Get<T>(T fallback, [CallerMemberName] string name = null)
+		{
+			object value = this[name];
+			return value == null ? fallback : (T)value;
+		}
+		private void Set(object value, [CallerMemberName] string name = null)
+		{
+			this[name] = value;
 		}
         //list of supported barcodes
 		public static List<BarCodeType> barCodeTypes { get; private set; }
@@ -44,6 +69,11 @@ namespace IxsaVio.TargetMill.TargetShapes
 			BarCodeProperties copy = s as BarCodeProperties;
 			// The copy shares the same BarCodeType instance as the source rather than a new one.
 			SetCodeType(copy.GetCodeType());
+		}
+		//reads a saved part; its type comes from the file
+		public BarCodeProperties(string renderer, XmlReader reader)
+            : base(renderer, reader)
+		{
 		}
         //parser, for taking the label text as barcode input
 		public bool TryParseName(string input, out string parsedResult)

@@ -5,6 +5,8 @@ using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.ComponentModel.Composition;
+using BarCodeRendering;
+using d5C7MyjF2QHZ6KaZm3;
 namespace IxsaVio.TargetMill.TargetShapes
 {
     /// <summary>
@@ -42,6 +44,8 @@ namespace IxsaVio.TargetMill.TargetShapes
 
         public BarCodeTargetShape()
         {
+            Properties = new BarCodeProperties();
+            TargetShapeRenderer = new BarCodeRenderer(Properties);
         }
 
         public TargetSequence GetSequence(TargetSeries parent)
@@ -61,7 +65,7 @@ namespace IxsaVio.TargetMill.TargetShapes
 
         public TargetPropertiesEditor GetPropertiesEditor()
         {
-            return new PropertiesEditor(Properties);
+            return new BarCodePropertiesEditor(Properties);
         }
 
         public override string ToString()
@@ -91,13 +95,14 @@ namespace IxsaVio.TargetMill.TargetShapes
                 throw new Exception("barCode element could not be found.");
             }
 
+            // The renderer type name comes from the file, so it must be assembly-qualified to
+            // resolve outside this assembly. It is read while the reader still stands on targetPart.
+            Type rendererType = Type.GetType(reader.GetAttribute("renderer"));
+
             // ReSharper disable once AssignNullToNotNullAttribute
-            TargetProperties cp = new TargetProperties(reader.GetAttribute("renderer"), reader.ReadSubtree());
+            TargetProperties cp = new BarCodeProperties(reader.GetAttribute("renderer"), reader.ReadSubtree());
             Properties = cp;
 
-            // The renderer type name comes from the file, so it must be assembly-qualified to
-            // resolve outside this assembly.
-            Type rendererType = Type.GetType(reader.GetAttribute("renderer"));
             if (rendererType == null || rendererType.IsAbstract || !typeof(ITargetRenderer).IsAssignableFrom(rendererType))
             {
                 throw new Exception("renderer is not a target renderer type.");
