@@ -3,6 +3,7 @@ using System.Linq;
 using BarCodeRendering;
 using IxsaVio.TargetMill.Core;
 using IxsaVio.TargetMill.TargetShapes;
+using PdfSharp.Drawing.BarCodes;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -19,6 +20,10 @@ namespace BarCode.Tests
             Assert.Equal("BarCode", shape.ToString());
             Assert.IsType<BarCodeProperties>(shape.Properties);
             Assert.IsType<BarCodeRenderer>(shape.TargetShapeRenderer);
+            // A new shape's type is named for the symbology that is drawn.
+            BarCodeType type = ((BarCodeProperties)shape.Properties).GetCodeType();
+            Assert.Equal("Code 2 of 5 Interleaved", type.GetName());
+            Assert.Equal(CodeType.Code2of5Interleaved, type.GetCodeKind());
         }
 
         [Fact]

@@ -14,22 +14,23 @@ namespace BarCode.Tests
     public class RuleTests
     {
         [Theory]
-        [InlineData("  ", 5, 50, null, "Bar code is empty, please set up bar code")]
-        [InlineData("123", 0, 50, "123", "Font size can not be 0 or lower")]
-        [InlineData("123", 5, 0, "123", "Code dimensions can not be 0 or lower")]
-        public void EditorRefusesAnEmptyCodeAndZeroSizes(string code, int fontSize, int height, string stored, string message)
+        [InlineData("  ", 5, 50, "Bar code is empty, please set up bar code")]
+        [InlineData("123", 0, 50, "Font size can not be 0 or lower")]
+        [InlineData("123", 5, 0, "Code dimensions can not be 0 or lower")]
+        public void EditorRefusesAnEmptyCodeAndZeroSizes(string code, int fontSize, int height, string message)
         {
             ITargetShape shape = Host.NewShape();
             var messages = new List<string>();
-            Host.Edit(shape, messages, f =>
+            Assert.False(Host.Edit(shape, messages, f =>
             {
                 f.SetPrefix(code);
                 f.numericUpDown4.Value = fontSize;
                 f.numericUpDown2.Value = height;
                 Host.Click(f, "OK");
-            });
+            }));
             Assert.Equal(new[] { message }, messages);
-            Assert.Equal(stored, shape.Properties["Code"]);
+            Assert.Null(shape.Properties["Code"]);
+            Assert.Null(shape.Properties["PzwNdhpA"]);
         }
 
         [Fact]

@@ -35,50 +35,52 @@ namespace d5C7MyjF2QHZ6KaZm3
 					{
 						obj = Loc.Ld43NruU("Error");
 						value = Loc.Ld43NruU("Bar code is empty, please set up bar code");
-						value2 = MessageBox.Show(value, (string)obj) == DialogResult.OK;
+						MessageBox.Show(value, (string)obj);
+						value2 = false;
 					}
 					else
 					{
-						// All fields are assigned before the size checks below, so a rejected font
-						// size or dimension has already been stored in Target.
-						BarCodeProperties barCodeProperties = (BarCodeProperties)base.Target;
-						barCodeProperties.HTaNiSxn = barcodeEditor.GetPrefix();
-						barCodeProperties.Cc7NGamQ = barcodeEditor.GetConcatenationMode();
-						barCodeProperties.IACNGOxe = barcodeEditor.GetSuffix();
-						barCodeProperties.FjeNhPxV = barcodeEditor.GetIncrementMode();
-						barCodeProperties.D4VNGixH = barcodeEditor.GetStartValue();
-						// Throws here if the repeat count text is not a valid integer.
-						barCodeProperties.FQlNgax4 = barcodeEditor.GetRepeatCount();
-						barCodeProperties.MleNrbxI = barcodeEditor.GetFormat();
-						barCodeProperties.LXwNhQfX = barcodeEditor.checkBox1.Checked;
-						barCodeProperties.OH4xNXRu = barcodeEditor.checkBox2.Checked;
-						barCodeProperties.UnderlineCode = barcodeEditor.checkBox3.Checked;
-						// These casts drop any fraction from the decimal values, e.g. 35.7 becomes
-						// 35.
-						barCodeProperties.KHPNApxu = (int)barcodeEditor.numericUpDown1.Value;
-						barCodeProperties.SHyNnVxZ = (int)barcodeEditor.numericUpDown2.Value;
-						barCodeProperties.OgKNvHxD = (int)barcodeEditor.numericUpDown3.Value;
-						barCodeProperties.PzwNdhpA = (int)barcodeEditor.numericUpDown4.Value;
 						// Font size is checked first, so only one error message is shown even when
 						// the dimensions are also invalid.
-						if (barCodeProperties.PzwNdhpA <= 0)
+						if ((int)barcodeEditor.numericUpDown4.Value <= 0)
 						{
 							obj = Loc.Ld43NruU("Error");
 							value = Loc.Ld43NruU("Font size can not be 0 or lower");
-							value2 = MessageBox.Show(value, (string)obj) == DialogResult.OK;
+							MessageBox.Show(value, (string)obj);
+							value2 = false;
 						}
-						else if (barCodeProperties.SHyNnVxZ <= 0 || barCodeProperties.KHPNApxu <= 0 || barCodeProperties.OgKNvHxD <= 0)
+						else if ((int)barcodeEditor.numericUpDown2.Value <= 0 || (int)barcodeEditor.numericUpDown1.Value <= 0 || (int)barcodeEditor.numericUpDown3.Value <= 0)
 						{
 							obj = Loc.Ld43NruU("Error");
 							value = Loc.Ld43NruU("Code dimensions can not be 0 or lower");
-							value2 = MessageBox.Show(value, (string)obj) == DialogResult.OK;
+							MessageBox.Show(value, (string)obj);
+							value2 = false;
 						}
 						else
 						{
+							// Only values that pass the checks reach Target.
+							BarCodeProperties barCodeProperties = (BarCodeProperties)base.Target;
+							barCodeProperties.HTaNiSxn = barcodeEditor.GetPrefix();
+							barCodeProperties.Cc7NGamQ = barcodeEditor.GetConcatenationMode();
+							barCodeProperties.IACNGOxe = barcodeEditor.GetSuffix();
+							barCodeProperties.FjeNhPxV = barcodeEditor.GetIncrementMode();
+							barCodeProperties.D4VNGixH = barcodeEditor.GetStartValue();
+							// Throws here if the repeat count text is not a valid integer.
+							barCodeProperties.FQlNgax4 = barcodeEditor.GetRepeatCount();
+							barCodeProperties.MleNrbxI = barcodeEditor.GetFormat();
+							barCodeProperties.LXwNhQfX = barcodeEditor.checkBox1.Checked;
+							barCodeProperties.OH4xNXRu = barcodeEditor.checkBox2.Checked;
+							barCodeProperties.UnderlineCode = barcodeEditor.checkBox3.Checked;
+							// These casts drop any fraction from the decimal values, e.g. 35.7 becomes
+							// 35.
+							barCodeProperties.KHPNApxu = (int)barcodeEditor.numericUpDown1.Value;
+							barCodeProperties.SHyNnVxZ = (int)barcodeEditor.numericUpDown2.Value;
+							barCodeProperties.OgKNvHxD = (int)barcodeEditor.numericUpDown3.Value;
+							barCodeProperties.PzwNdhpA = (int)barcodeEditor.numericUpDown4.Value;
 							value2 = true;
 						}
 					}
-					// On the error paths this is true when the message box is closed with OK.
+					// An error message leaves Target unchanged and returns false.
 					return value2;
 				}
 				return false;

@@ -53,7 +53,7 @@ namespace IxsaVio.TargetMill.TargetShapes
 		static BarCodeProperties()
 		{
 			barCodeTypes = new List<BarCodeType> ();
-			barCodeTypes.Add (new BarCodeType ("Code 128", CodeType.Code2of5Interleaved));
+			barCodeTypes.Add (new BarCodeType ("Code 2 of 5 Interleaved", CodeType.Code2of5Interleaved));
 			barCodeTypes.Add (new BarCodeType ("Code 39", CodeType.Code3of9Standard));
 		}
         //constructors        
