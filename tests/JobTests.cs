@@ -31,7 +31,7 @@ namespace BarCode.Tests
         {
             ITargetShape shape = Host.NewShape();
             var properties = (BarCodeProperties)shape.Properties;
-            properties.HTaNiSxn = "111";
+            properties.Code = "111";
             string shown = null;
             Assert.True(Host.Edit(shape, new List<string>(), f =>
             {
@@ -42,7 +42,7 @@ namespace BarCode.Tests
             }));
             Assert.Equal("111", shown);
             Assert.Equal("12345678", shape.Properties["Code"]);
-            Assert.Equal(7, properties.PzwNdhpA);
+            Assert.Equal(7, properties.FontSize);
 
             Assert.False(Host.Edit(shape, new List<string>(), f =>
             {

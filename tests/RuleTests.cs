@@ -30,7 +30,7 @@ namespace BarCode.Tests
             }));
             Assert.Equal(new[] { message }, messages);
             Assert.Null(shape.Properties["Code"]);
-            Assert.Null(shape.Properties["PzwNdhpA"]);
+            Assert.Null(shape.Properties["FontSize"]);
         }
 
         [Fact]

@@ -151,7 +151,7 @@ namespace BarCodeSequenceEditing
 			numericUpDown1.Value = (decimal)o.KHPNApxu;
 			numericUpDown2.Value = (decimal)o.SHyNnVxZ;
 			numericUpDown3.Value = (decimal)o.OgKNvHxD;
-			numericUpDown4.Value = (decimal)o.PzwNdhpA;
+			numericUpDown4.Value = (decimal)o.FontSize;
 			// The enum items must be added before SelectedItem is assigned, or the selection is
 			// dropped.
 			foreach (object value in Enum.GetValues(typeof(ConcatenationMode)))
@@ -168,14 +168,14 @@ namespace BarCodeSequenceEditing
 			{
 				comboBox1.Items.Add(value3);
 			}
-			comboBox3.SelectedItem = o.Cc7NGamQ;
-			comboBox2.SelectedItem = o.FjeNhPxV;
-			textBox1.Text = o.HTaNiSxn;
-			textBox2.Text = o.IACNGOxe;
-			textBox3.Text = o.D4VNGixH;
+			comboBox3.SelectedItem = o.ConcatenationMode;
+			comboBox2.SelectedItem = o.IncrementMode;
+			textBox1.Text = o.Code;
+			textBox2.Text = o.Suffix;
+			textBox3.Text = o.StartValue;
 			// The repeat count is shown as text and parsed back by GetRepeatCount.
-			textBox4.Text = Convert.ToString(o.FQlNgax4);
-			textBox5.Text = o.MleNrbxI;
+			textBox4.Text = Convert.ToString(o.RepeatCount);
+			textBox5.Text = o.Format;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -60,14 +60,14 @@ namespace d5C7MyjF2QHZ6KaZm3
 						{
 							// Only values that pass the checks reach Target.
 							BarCodeProperties barCodeProperties = (BarCodeProperties)base.Target;
-							barCodeProperties.HTaNiSxn = barcodeEditor.GetPrefix();
-							barCodeProperties.Cc7NGamQ = barcodeEditor.GetConcatenationMode();
-							barCodeProperties.IACNGOxe = barcodeEditor.GetSuffix();
-							barCodeProperties.FjeNhPxV = barcodeEditor.GetIncrementMode();
-							barCodeProperties.D4VNGixH = barcodeEditor.GetStartValue();
+							barCodeProperties.Code = barcodeEditor.GetPrefix();
+							barCodeProperties.ConcatenationMode = barcodeEditor.GetConcatenationMode();
+							barCodeProperties.Suffix = barcodeEditor.GetSuffix();
+							barCodeProperties.IncrementMode = barcodeEditor.GetIncrementMode();
+							barCodeProperties.StartValue = barcodeEditor.GetStartValue();
 							// Throws here if the repeat count text is not a valid integer.
-							barCodeProperties.FQlNgax4 = barcodeEditor.GetRepeatCount();
-							barCodeProperties.MleNrbxI = barcodeEditor.GetFormat();
+							barCodeProperties.RepeatCount = barcodeEditor.GetRepeatCount();
+							barCodeProperties.Format = barcodeEditor.GetFormat();
 							barCodeProperties.LXwNhQfX = barcodeEditor.checkBox1.Checked;
 							barCodeProperties.OH4xNXRu = barcodeEditor.checkBox2.Checked;
 							barCodeProperties.UnderlineCode = barcodeEditor.checkBox3.Checked;
@@ -76,7 +76,7 @@ namespace d5C7MyjF2QHZ6KaZm3
 							barCodeProperties.KHPNApxu = (int)barcodeEditor.numericUpDown1.Value;
 							barCodeProperties.SHyNnVxZ = (int)barcodeEditor.numericUpDown2.Value;
 							barCodeProperties.OgKNvHxD = (int)barcodeEditor.numericUpDown3.Value;
-							barCodeProperties.PzwNdhpA = (int)barcodeEditor.numericUpDown4.Value;
+							barCodeProperties.FontSize = (int)barcodeEditor.numericUpDown4.Value;
 							value2 = true;
 						}
 					}
@@ -92,10 +92,10 @@ namespace d5C7MyjF2QHZ6KaZm3
 		{
 			using (ParamEditForm paramEditForm = new ParamEditForm(Loc.Ld43NruU("Input static text"), Loc.Ld43NruU("Static Text"), 200))
 			{
-				// Only an OK result replaces HTaNiSxn; any other result keeps the previous text.
+				// Only an OK result replaces Code; any other result keeps the previous text.
 				if (paramEditForm.mAbsYVdd() == DialogResult.OK)
 				{
-					((BarCodeProperties)base.Target).HTaNiSxn = paramEditForm.FqxJBjUiLA();
+					((BarCodeProperties)base.Target).Code = paramEditForm.FqxJBjUiLA();
 				}
 			}
 		}

@@ -23,20 +23,20 @@ namespace IxsaVio.TargetMill.TargetShapes
 			this["BarCodeType"] = value;
 		}
         //the values the editor dialog edits; one never set gives the dialog's designed value
-		public string HTaNiSxn { get { return Get<string>(null, "Code"); } set { Set(value, "Code"); } }
-		public string IACNGOxe { get { return Get<string>(null); } set { Set(value); } }
-		public string D4VNGixH { get { return Get<string>(null); } set { Set(value); } }
-		public string MleNrbxI { get { return Get<string>(null); } set { Set(value); } }
-		public int FQlNgax4 { get { return Get(0); } set { Set(value); } }
+		public string Code { get { return Get<string>(null); } set { Set(value); } }
+		public string Suffix { get { return Get<string>(null); } set { Set(value); } }
+		public string StartValue { get { return Get<string>(null); } set { Set(value); } }
+		public string Format { get { return Get<string>(null); } set { Set(value); } }
+		public int RepeatCount { get { return Get(0); } set { Set(value); } }
 		public int KHPNApxu { get { return Get(50); } set { Set(value); } }
 		public int SHyNnVxZ { get { return Get(50); } set { Set(value); } }
 		public int OgKNvHxD { get { return Get(35); } set { Set(value); } }
-		public int PzwNdhpA { get { return Get(5); } set { Set(value); } }
+		public int FontSize { get { return Get(5); } set { Set(value); } }
 		public bool LXwNhQfX { get { return Get(false); } set { Set(value); } }
 		public bool OH4xNXRu { get { return Get(false); } set { Set(value); } }
 		public bool UnderlineCode { get { return Get(false); } set { Set(value); } }
-		public ConcatenationMode Cc7NGamQ { get { return Get(ConcatenationMode.Static); } set { Set(value); } }
-		public IncrementMode FjeNhPxV { get { return Get(IncrementMode.Numeric); } set { Set(value); } }
+		public ConcatenationMode ConcatenationMode { get { return Get(ConcatenationMode.Static); } set { Set(value); } }
+		public IncrementMode IncrementMode { get { return Get(IncrementMode.Numeric); } set { Set(value); } }
 
 		private T Get<T>(T fallback, [CallerMemberName] string name = null)
 		{
