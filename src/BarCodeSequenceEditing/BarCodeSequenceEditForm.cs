@@ -121,7 +121,7 @@ namespace BarCodeSequenceEditing
 		/// dialog closes with OK.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public BarCodeSequenceEditForm(BarCodeProperties o)
+		public BarCodeSequenceEditForm(BarCodeProperties properties)
 		{
 			// Controls must exist before their captions are translated and their values assigned
 			// below.
@@ -143,92 +143,92 @@ namespace BarCodeSequenceEditing
 			// Taken after InitializeComponent so the window cannot be shrunk below its designed
 			// client size of 875 x 277.
 			MinimumSize = Size;
-			checkBox1.Checked = o.LXwNhQfX;
-			checkBox2.Checked = o.OH4xNXRu;
-			checkBox3.Checked = o.UnderlineCode;
+			checkBox1.Checked = properties.LXwNhQfX;
+			checkBox2.Checked = properties.OH4xNXRu;
+			checkBox3.Checked = properties.UnderlineCode;
 			// NumericUpDown.Value throws ArgumentOutOfRangeException if the stored value lies
 			// outside the control's Minimum..Maximum range.
-			numericUpDown1.Value = (decimal)o.KHPNApxu;
-			numericUpDown2.Value = (decimal)o.SHyNnVxZ;
-			numericUpDown3.Value = (decimal)o.OgKNvHxD;
-			numericUpDown4.Value = (decimal)o.FontSize;
+			numericUpDown1.Value = (decimal)properties.KHPNApxu;
+			numericUpDown2.Value = (decimal)properties.SHyNnVxZ;
+			numericUpDown3.Value = (decimal)properties.OgKNvHxD;
+			numericUpDown4.Value = (decimal)properties.FontSize;
 			// The enum items must be added before SelectedItem is assigned, or the selection is
 			// dropped.
 			foreach (object value in Enum.GetValues(typeof(ConcatenationMode)))
 			{
 				comboBox3.Items.Add(value);
 			}
-			foreach (object value2 in Enum.GetValues(typeof(IncrementMode)))
+			foreach (object value in Enum.GetValues(typeof(IncrementMode)))
 			{
-				comboBox2.Items.Add(value2);
+				comboBox2.Items.Add(value);
 			}
 			// comboBox1 lists ParamManager.NumberInputList, but no value from the properties is
 			// selected in it.
-			foreach (string value3 in ParamManager.NumberInputList)
+			foreach (string value in ParamManager.NumberInputList)
 			{
-				comboBox1.Items.Add(value3);
+				comboBox1.Items.Add(value);
 			}
-			comboBox3.SelectedItem = o.ConcatenationMode;
-			comboBox2.SelectedItem = o.IncrementMode;
-			textBox1.Text = o.Code;
-			textBox2.Text = o.Suffix;
-			textBox3.Text = o.StartValue;
+			comboBox3.SelectedItem = properties.ConcatenationMode;
+			comboBox2.SelectedItem = properties.IncrementMode;
+			textBox1.Text = properties.Code;
+			textBox2.Text = properties.Suffix;
+			textBox3.Text = properties.StartValue;
 			// The repeat count is shown as text and parsed back by GetRepeatCount.
-			textBox4.Text = Convert.ToString(o.RepeatCount);
-			textBox5.Text = o.Format;
+			textBox4.Text = Convert.ToString(properties.RepeatCount);
+			textBox5.Text = properties.Format;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnFieldHelpClick(object o, EventArgs s)
+		private void OnFieldHelpClick(object sender, EventArgs e)
 		{
 			MessageBox.Show(Loc.Ld43NruU("Enter Field. When this element is selected on drawing render it has name instead when|was set to 'some value'\nWhich will be replaced by actual field when operation is executed"), "TargetMill");
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnStaticPartHelpClick(object o, EventArgs s)
+		private void OnStaticPartHelpClick(object sender, EventArgs e)
 		{
 			MessageBox.Show(Loc.Ld43NruU("string representation of static part to ascii"), "TargetMill");
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnIncrementPartHelpClick(object o, EventArgs s)
+		private void OnIncrementPartHelpClick(object sender, EventArgs e)
 		{
 			MessageBox.Show(Loc.Ld43NruU("ascii number representation of part for increment part option"), "TargetMill");
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnConcatenationHelpClick(object o, EventArgs s)
+		private void OnConcatenationHelpClick(object sender, EventArgs e)
 		{
 			MessageBox.Show(Loc.Ld43NruU("'Static' - Static value will be added after increment part\n'Final Part' - Final string will be checrcter representation of increment part"), "TargetMill");
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnSkippedCharactersHelpClick(object o, EventArgs s)
+		private void OnSkippedCharactersHelpClick(object sender, EventArgs e)
 		{
 			MessageBox.Show(Loc.Ld43NruU("characters number in barcode field which would not be processed by 'increment part' option on render"), "TargetMill");
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnIncrementModeHelpClick(object o, EventArgs s)
+		private void OnIncrementModeHelpClick(object sender, EventArgs e)
 		{
 			MessageBox.Show(Loc.Ld43NruU("defines how to increment part of barcode in 'increment part' option on render"), "TargetMill");
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnKeywordsHelpClick(object o, EventArgs s)
+		private void OnKeywordsHelpClick(object sender, EventArgs e)
 		{
 			MessageBox.Show(Loc.Ld43NruU("Key words:\n\n%date%\n%year%\n%month%\n%day%\n%time%\n%hour%\n%minute%\n%second%\n%table:tablename:fieldname:recordnumber% - from table"), "TargetMill");
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		protected override void Dispose(bool o)
+		protected override void Dispose(bool disposing)
 		{
 			// Releases designer components only on an explicit Dispose, not during finalization.
-			if (o && container != null)
+			if (disposing && container != null)
 			{
 				container.Dispose();
 			}
-			base.Dispose(o);
+			base.Dispose(disposing);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

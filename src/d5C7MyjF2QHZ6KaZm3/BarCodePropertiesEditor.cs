@@ -12,19 +12,19 @@ namespace d5C7MyjF2QHZ6KaZm3
     /// </summary>
     internal class BarCodePropertiesEditor : TargetPropertiesEditor
 	{
-		public BarCodePropertiesEditor(TargetProperties o)
-			: base(o)
+		public BarCodePropertiesEditor(TargetProperties properties)
+			: base(properties)
 		{
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public override bool ShowEditor(IWin32Window o)
+		public override bool ShowEditor(IWin32Window owner)
 		{
 			// The using block disposes the form, so every value is read before the block ends.
 			using (BarCodeSequenceEditForm barcodeEditor = new BarCodeSequenceEditForm((BarCodeProperties)base.Target))
 			{
 				// Cancel or close returns false and leaves Target unchanged.
-				if (barcodeEditor.ShowDialog(o) == DialogResult.OK)
+				if (barcodeEditor.ShowDialog(owner) == DialogResult.OK)
 				{
 					object obj;
 					string value;
@@ -88,7 +88,7 @@ namespace d5C7MyjF2QHZ6KaZm3
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnEditStaticTextClick(object o, EventArgs s)
+		private void OnEditStaticTextClick(object sender, EventArgs e)
 		{
 			using (ParamEditForm paramEditForm = new ParamEditForm(Loc.Ld43NruU("Input static text"), Loc.Ld43NruU("Static Text"), 200))
 			{

@@ -63,10 +63,10 @@ namespace IxsaVio.TargetMill.TargetShapes
 			// constructor always fills before any instance exists.
 			SetCodeType(BarCodeProperties.barCodeTypes [0]);
 		}
-		private BarCodeProperties(BarCodeProperties s)
-            : base(s)
+		private BarCodeProperties(BarCodeProperties source)
+            : base(source)
 		{
-			BarCodeProperties copy = s as BarCodeProperties;
+			BarCodeProperties copy = source as BarCodeProperties;
 			// The copy shares the same BarCodeType instance as the source rather than a new one.
 			SetCodeType(copy.GetCodeType());
 		}
