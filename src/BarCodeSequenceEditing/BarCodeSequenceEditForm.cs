@@ -148,10 +148,10 @@ namespace BarCodeSequenceEditing
 			checkBox3.Checked = properties.UnderlineCode;
 			// NumericUpDown.Value throws ArgumentOutOfRangeException if the stored value lies
 			// outside the control's Minimum..Maximum range.
-			numericUpDown1.Value = (decimal)properties.KHPNApxu;
-			numericUpDown2.Value = (decimal)properties.SHyNnVxZ;
-			numericUpDown3.Value = (decimal)properties.OgKNvHxD;
-			numericUpDown4.Value = (decimal)properties.FontSize;
+			numericUpDown1.Value = properties.KHPNApxu;
+			numericUpDown2.Value = properties.SHyNnVxZ;
+			numericUpDown3.Value = properties.OgKNvHxD;
+			numericUpDown4.Value = properties.FontSize;
 			// The enum items must be added before SelectedItem is assigned, or the selection is
 			// dropped.
 			foreach (object value in Enum.GetValues(typeof(ConcatenationMode)))

@@ -26,17 +26,13 @@ namespace d5C7MyjF2QHZ6KaZm3
 				// Cancel or close returns false and leaves Target unchanged.
 				if (barcodeEditor.ShowDialog(owner) == DialogResult.OK)
 				{
-					object obj;
-					string value;
-					bool value2;
+					bool accepted;
 					// Trim makes a prefix of only whitespace count as empty. In that case nothing
 					// is copied to Target.
 					if (barcodeEditor.GetPrefix().Trim().Length <= 0)
 					{
-						obj = Loc.Ld43NruU("Error");
-						value = Loc.Ld43NruU("Bar code is empty, please set up bar code");
-						MessageBox.Show(value, (string)obj);
-						value2 = false;
+						MessageBox.Show(Loc.Ld43NruU("Bar code is empty, please set up bar code"), Loc.Ld43NruU("Error"));
+						accepted = false;
 					}
 					else
 					{
@@ -44,17 +40,13 @@ namespace d5C7MyjF2QHZ6KaZm3
 						// the dimensions are also invalid.
 						if ((int)barcodeEditor.numericUpDown4.Value <= 0)
 						{
-							obj = Loc.Ld43NruU("Error");
-							value = Loc.Ld43NruU("Font size can not be 0 or lower");
-							MessageBox.Show(value, (string)obj);
-							value2 = false;
+							MessageBox.Show(Loc.Ld43NruU("Font size can not be 0 or lower"), Loc.Ld43NruU("Error"));
+							accepted = false;
 						}
 						else if ((int)barcodeEditor.numericUpDown2.Value <= 0 || (int)barcodeEditor.numericUpDown1.Value <= 0 || (int)barcodeEditor.numericUpDown3.Value <= 0)
 						{
-							obj = Loc.Ld43NruU("Error");
-							value = Loc.Ld43NruU("Code dimensions can not be 0 or lower");
-							MessageBox.Show(value, (string)obj);
-							value2 = false;
+							MessageBox.Show(Loc.Ld43NruU("Code dimensions can not be 0 or lower"), Loc.Ld43NruU("Error"));
+							accepted = false;
 						}
 						else
 						{
@@ -77,11 +69,11 @@ namespace d5C7MyjF2QHZ6KaZm3
 							barCodeProperties.SHyNnVxZ = (int)barcodeEditor.numericUpDown2.Value;
 							barCodeProperties.OgKNvHxD = (int)barcodeEditor.numericUpDown3.Value;
 							barCodeProperties.FontSize = (int)barcodeEditor.numericUpDown4.Value;
-							value2 = true;
+							accepted = true;
 						}
 					}
 					// An error message leaves Target unchanged and returns false.
-					return value2;
+					return accepted;
 				}
 				return false;
 			}

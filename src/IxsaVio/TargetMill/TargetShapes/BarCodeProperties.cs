@@ -66,9 +66,8 @@ namespace IxsaVio.TargetMill.TargetShapes
 		private BarCodeProperties(BarCodeProperties source)
             : base(source)
 		{
-			BarCodeProperties copy = source as BarCodeProperties;
 			// The copy shares the same BarCodeType instance as the source rather than a new one.
-			SetCodeType(copy.GetCodeType());
+			SetCodeType(source.GetCodeType());
 		}
 		//reads a saved part; its type comes from the file
 		public BarCodeProperties(string renderer, XmlReader reader)
@@ -146,7 +145,7 @@ namespace IxsaVio.TargetMill.TargetShapes
                 // case-insensitively. Enum.Parse throws if barCodeType_value is missing or holds
                 // an unknown name. The result is a new instance, not an entry from the supported
                 // list.
-                SetCodeType(new BarCodeType((string)reader.GetAttribute("barCodeType"), (CodeType)Enum.Parse(typeof(CodeType), (string)reader.GetAttribute("barCodeType_value"), true)));
+                SetCodeType(new BarCodeType(reader.GetAttribute("barCodeType"), (CodeType)Enum.Parse(typeof(CodeType), reader.GetAttribute("barCodeType_value"), true)));
             }
             // Moves the reader past this element so the caller continues with the next node.
             reader.Read();
@@ -161,7 +160,7 @@ namespace IxsaVio.TargetMill.TargetShapes
 
             // These attribute names must stay in step with the ones ReadXml looks for. The kind is
             // written as its enum name, which Enum.Parse reads back.
-            writer.WriteAttributeString("barCodeType", GetCodeType().GetName().ToString());
+            writer.WriteAttributeString("barCodeType", GetCodeType().GetName());
             writer.WriteAttributeString("barCodeType_value", GetCodeType().GetCodeKind().ToString());
 
             writer.WriteEndElement();

@@ -61,7 +61,7 @@ namespace IxsaVio.TargetMill.TargetShapes
 		public bool Equals(BarCodeType other)
 		{
 			// Identity is the PdfSharp code kind alone, so the name plays no part in equality.
-			return other is BarCodeType && this.codeType == (other as BarCodeType).codeType;
+			return other is BarCodeType && this.codeType == other.codeType;
 		}
 
 		public override bool Equals (object obj)
